@@ -1,0 +1,11 @@
+namespace Obsalin
+{
+  public class ZooplaCoUkUser
+  {
+    public ZooplaCoUkUserData data { get; set; }
+
+    public ZooplaCoUkUser()
+    {
+    }
+  }
+}
