@@ -86,6 +86,20 @@ namespace Obsalin
             if (SdhInit)
                 SetFilterPhoneInitial();
         }
+        private void Interval_TextChanged(object sender, EventArgs e)
+        {
+            int n;
+            if (int.TryParse(IntervalListMin.Text, out n)) Session.Cfg.IntervalListMin = n;
+            if (int.TryParse(IntervalListMax.Text, out n)) Session.Cfg.IntervalListMax = n;
+            if (int.TryParse(IntervalNextPageMin.Text, out n)) Session.Cfg.IntervalNextPageMin = n;
+            if (int.TryParse(IntervalNextPageMax.Text, out n)) Session.Cfg.IntervalNextPageMax = n;
+            if (int.TryParse(IntervalDetailMin.Text, out n)) Session.Cfg.IntervalDetailMin = n;
+            if (int.TryParse(IntervalDetailMax.Text, out n)) Session.Cfg.IntervalDetailMax = n;
+        }
+        private void FilterUrls_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+        }
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;
