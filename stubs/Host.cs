@@ -5,7 +5,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
@@ -32,7 +31,7 @@ public class FrmTemplate : Form
     public FrmTemplate(Account account, dynamic frmMenu, Form plugin)
     {
         Text = account.Code;
-        ClientSize = new Size(640, 420);
+        ClientSize = plugin.ClientSize;
         plugin.TopLevel = false;
         plugin.FormBorderStyle = FormBorderStyle.None;
         plugin.Dock = DockStyle.Fill;
