@@ -58,7 +58,7 @@ public class CT
     public static CT Current = new CT();
     public string Options = "Options", Filters = "Filters", Login = "Login", Username = "Username",
         Password = "Password", IsSaveOnlyHasPhone = "Save only sellers with a phone", Interval = "Interval",
-        GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
+        GetList = "Get list", GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
         FilterBlockedUrls = "Blocked links, one per line", ResetDefault = "Reset default", PhoneInitial = "kept";
 }
 

@@ -154,12 +154,12 @@ public class PluginTests : IClassFixture<SiteFixture>
         {
             timer.Stop();
             var dialog = Application.OpenForms.OfType<FrmOlistNgSetting>().Single();
-            shown = new[] { "PhoneFormat", "FilterUrls", "IntervalDetailMax", "IntervalListMin" }.Select(f => Get<Control>(dialog, f).Text).ToArray();
+            shown = new[] { "PhoneFormat", "FilterUrls", "IntervalDetailMax", "IntervalListMin", "LblIntervalList", "LblIntervalDetail" }.Select(f => Get<Control>(dialog, f).Text).ToArray();
             dialog.Close();
         };
         timer.Start();
         Get<Button>(plugin.FrmPlugin, "BtnOptions").PerformClick();
-        Assert.Equal(new[] { "Local (0)", "/spam/", "9", "0" }, shown);
+        Assert.Equal(new[] { "Local (0)", "/spam/", "9", "0", "Get list", "Get detail" }, shown);
     }
 
     [Fact]

@@ -135,7 +135,7 @@ namespace Obsalin
 
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
             LblInterval.Text = T.Interval;
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
 
