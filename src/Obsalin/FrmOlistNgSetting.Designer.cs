@@ -96,7 +96,7 @@ namespace Obsalin
             // BtnReset
             this.BtnReset.SetBounds(10, 417, 120, 28);
             // handlers
-            this.Load += new EventHandler(this.FrmZooplaCoUkSetting_Load);
+            this.Load += new EventHandler(this.FrmOlistNgSetting_Load);
             this.PhoneFormat.SelectedIndexChanged += new EventHandler(this.PhoneFormat_SelectedIndexChanged);
             this.IsSaveOnlyHasPhone.CheckedChanged += new EventHandler(this.IsSaveOnlyHasPhone_CheckedChanged);
             this.FilterPhoneInitial.TextChanged += new EventHandler(this.FilterPhoneInitial_TextChanged);

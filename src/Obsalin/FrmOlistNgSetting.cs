@@ -66,7 +66,7 @@ namespace Obsalin
             if (SdhInit)
                 SetFilterPhoneInitial();
         }
-        private void FrmZooplaCoUkSetting_Load(object sender, EventArgs e)
+        private void FrmOlistNgSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
