@@ -74,8 +74,7 @@ namespace Obsalin
         }
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var ncfg = new AppSettings();
-            SetCfg(ncfg);
+            SetCfg(new AppSettings());
         }
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
@@ -104,9 +103,9 @@ namespace Obsalin
         {
             Username.Text = cfg.Username;
             Password.Text = "";
-            if ((string.IsNullOrEmpty(cfg.Password)) == false)
+            if (string.IsNullOrEmpty(cfg.Password) == false)
             {
-                Password.Text = cfg.Password.DecryptRSA($"RSA-KEY-PLACEHOLDER");
+                Password.Text = cfg.Password.DecryptRSA("RSA-KEY-PLACEHOLDER");
             }
             FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
             PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
