@@ -3,7 +3,6 @@
  * first, then the wrapper window that receives it. Start, stop and reset calls pass straight
  * through to the working window.
  */
-using Obsalin;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
